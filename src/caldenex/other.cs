@@ -1,3 +1,6 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using System.Net.Mail;
 
@@ -14,9 +17,13 @@ namespace caldenex
                 return S.Substring(0, oSize);
             return S;
         }
+        /// <summary>
+        /// Encrypted for the current user only, and given as Base64.
+        /// </summary>
         public static string EncryptData(string oDtata)
         {
-            return "";
+            var encrypted = ProtectedData.Protect(Encoding.UTF8.GetBytes(oDtata), null, DataProtectionScope.CurrentUser);
+            return Convert.ToBase64String(encrypted);
         }
     }
    

@@ -1,4 +1,4 @@
-namespace Renlezo.ProjectCreator.WinForms.Properties {
+namespace Renlezo.ProjectCreator.WinForms.NewProject.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -26,7 +26,7 @@ namespace Renlezo.ProjectCreator.WinForms.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Renlezo.ProjectCreator.WinForms.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Renlezo.ProjectCreator.WinForms.NewProject.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
@@ -44,6 +44,25 @@ namespace Renlezo.ProjectCreator.WinForms.Properties {
             }
             set {
                 resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        internal static string defaultlicense {
+            get {
+                return ResourceManager.GetString("defaultlicense", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon Project_design {
+            get {
+                object obj = ResourceManager.GetObject("Project_design", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
             }
         }
     }

@@ -1,0 +1,8 @@
+namespace Renlezo.ProjectCreator.WinForms
+{
+    internal enum DocumentClosingResponses
+    {
+        OkayToClose,
+        DontClose
+    }
+}
