@@ -219,6 +219,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public void SetError(Control control, string errorText)
         {
+            // Shown left of the control, so that a button beside it can't hide the mark.
+            errorProvider.SetIconAlignment(control, ErrorIconAlignment.MiddleLeft);
             errorProvider.SetError(control, errorText ?? "");
         }
 

@@ -35,17 +35,18 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             Controls.Add(grid);
-            grid.CellErrorTextNeeded += (s, e) =>
+            // Mono's grid never asks for error texts, so they are set as each cell is formatted.
+            grid.CellFormatting += (s, e) =>
             {
-                var info = new ErrorInfo();
-                (RowObject(e.RowIndex) as IDXDataErrorInfo)?.GetPropertyError(grid.Columns[e.ColumnIndex].DataPropertyName, info);
-                e.ErrorText = info.ErrorText;
-            };
-            grid.RowErrorTextNeeded += (s, e) =>
-            {
-                var info = new ErrorInfo();
-                (RowObject(e.RowIndex) as IDXDataErrorInfo)?.GetError(info);
-                e.ErrorText = info.ErrorText;
+                var row = RowObject(e.RowIndex) as IDXDataErrorInfo;
+                if (row == null) return;
+                var cellError = new ErrorInfo();
+                row.GetPropertyError(grid.Columns[e.ColumnIndex].DataPropertyName, cellError);
+                var rowError = new ErrorInfo();
+                row.GetError(rowError);
+                var gridRow = grid.Rows[e.RowIndex];
+                if (gridRow.Cells[e.ColumnIndex].ErrorText != (cellError.ErrorText ?? "")) gridRow.Cells[e.ColumnIndex].ErrorText = cellError.ErrorText;
+                if (gridRow.ErrorText != (rowError.ErrorText ?? "")) gridRow.ErrorText = rowError.ErrorText;
             };
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress's LayoutControl, which no registry here serves: each item's control
 // placed at the item's location and size, with its caption beside it, on System.Windows.Forms.
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -43,25 +44,31 @@ namespace DevExpress.XtraLayout
         /// </summary>
         internal void LayoutItems()
         {
-            foreach (var item in root.Items.OfType<LayoutControlItem>().Where(i => i.Control != null))
+            var items = root.Items.OfType<LayoutControlItem>().Where(i => i.Control != null).ToList();
+            foreach (var item in items.Where(i => i.TextVisible))
+            {
+                if (item.Caption == null)
+                {
+                    item.Caption = new Label { AutoSize = true };
+                    root.AppearanceItemCaption.ApplyTo(item.Caption);
+                    Controls.Add(item.Caption);
+                }
+                item.Caption.Text = item.Text;
+            }
+            // One caption column, wide enough for the longest caption.
+            var captionWidth = items.Where(i => i.TextVisible).Select(i => Math.Max(i.TextSize.Width, i.Caption.PreferredWidth) + 5).DefaultIfEmpty(0).Max();
+            foreach (var item in items)
             {
                 var visible = item.Visibility != LayoutVisibility.Never;
-                var captionWidth = item.TextVisible ? item.TextSize.Width + 5 : 0;
+                var textWidth = item.TextVisible ? captionWidth : 0;
                 var height = item.Size.Height - item.Spacing.Top - item.Spacing.Bottom;
                 if (item.TextVisible)
                 {
-                    if (item.Caption == null)
-                    {
-                        item.Caption = new Label { TextAlign = ContentAlignment.MiddleLeft };
-                        root.AppearanceItemCaption.ApplyTo(item.Caption);
-                        Controls.Add(item.Caption);
-                    }
-                    item.Caption.Text = item.Text;
-                    item.Caption.Bounds = new Rectangle(item.Location.X, item.Location.Y + item.Spacing.Top, captionWidth, height);
+                    item.Caption.Location = new Point(item.Location.X, item.Location.Y + item.Spacing.Top + (height - item.Caption.PreferredHeight) / 2);
                     item.Caption.Visible = visible;
                 }
-                item.Control.Bounds = new Rectangle(item.Location.X + captionWidth + 2, item.Location.Y + item.Spacing.Top + 2,
-                    item.Size.Width - captionWidth - 4, height - 4);
+                item.Control.Bounds = new Rectangle(item.Location.X + textWidth + 2, item.Location.Y + item.Spacing.Top + 2,
+                    item.Size.Width - textWidth - 4, height - 4);
                 item.Control.Visible = visible;
             }
         }

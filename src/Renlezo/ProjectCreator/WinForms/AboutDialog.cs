@@ -32,7 +32,7 @@ namespace Renlezo.ProjectCreator.WinForms
         private void labelEmail_HyperlinkClick(object sender, HyperlinkClickEventArgs e)
         {
             // Hands the mailto link to the shell, which opens the user's default mail handler.
-            Process.Start("mailto:" + ProductVersionHelper.Email);
+            ShellOpener.Open("mailto:" + ProductVersionHelper.Email);
         }
     }
 }

@@ -29,6 +29,8 @@ namespace Renlezo.ProjectCreator.WinForms
         public TemplateEdit()
         {
             InitializeComponent();
+            // A destination typed or chosen enables Create at once.
+            editDestinationFolder.TextChanged += (s, e) => UpdateUIState();
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -143,7 +145,7 @@ namespace Renlezo.ProjectCreator.WinForms
 
             var dlg = new CommonOpenFileDialog()
             {
-                Title = "Select Desrination Folder",
+                Title = "Select Destination Folder",
                 IsFolderPicker = true,
                 InitialDirectory = initialFolder,
                 Multiselect = false,

@@ -65,7 +65,7 @@ namespace Renlezo.ProjectCreator.WinForms.Util
 
     private static void ShowPurchasePage()
     {
-      System.Diagnostics.Process.Start(PurchaseUrl);
+      Renlezo.Util.ShellOpener.Open(PurchaseUrl);
     }
 
     private class LicenseInfo

@@ -139,7 +139,7 @@ namespace Renlezo.ProjectCreator.WinForms.Views
       {
         // CopyFinished is raised on failure as well, so the destination folder opens even after a
         // failed copy.
-        Process.Start(inputs.DestinationFolder.ToString());
+        Renlezo.Util.ShellOpener.Open(inputs.DestinationFolder.ToString());
       };
     }
 

@@ -96,7 +96,7 @@ namespace Renlezo.ProjectCreator.WinForms.Views
                     // Only http and https addresses are opened, so the service cannot launch a
                     // local file or other scheme.
                     if (IsWebUrl(result.Url, out downloadUri))
-                        Task.Run(() => Process.Start(downloadUri.AbsoluteUri));
+                        Task.Run(() => ShellOpener.Open(downloadUri.AbsoluteUri));
                 }
             }
         }
@@ -263,7 +263,7 @@ namespace Renlezo.ProjectCreator.WinForms.Views
 
         private static void ShowPurchasePage()
         {
-            Process.Start(LicenseChecker.PurchaseUrl);
+            ShellOpener.Open(LicenseChecker.PurchaseUrl);
         }
 
         private void butBuyNow_Click(object sender, EventArgs e)
