@@ -23,7 +23,6 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public BarItem Item { get; internal set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -112,7 +111,7 @@ namespace DevExpress.XtraBars
 
         internal void RaiseItemClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs { Item = this });
+            ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
     }
 

@@ -70,7 +70,7 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Text = Text });
+            HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs());
         }
     }
 

@@ -17,7 +17,6 @@ namespace DevExpress.XtraEditors
 
     public class TileItemEventArgs : EventArgs
     {
-        public TileItem Item { get; internal set; }
     }
 
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
@@ -174,7 +173,7 @@ namespace DevExpress.XtraEditors
 
         internal void RaiseItemClick()
         {
-            ItemClick?.Invoke(this, new TileItemEventArgs { Item = this });
+            ItemClick?.Invoke(this, new TileItemEventArgs());
         }
     }
 }

@@ -83,7 +83,6 @@ namespace DevExpress.Utils
 
     public class HyperlinkClickEventArgs : EventArgs
     {
-        public string Text { get; internal set; }
     }
 
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
@@ -103,12 +102,6 @@ namespace DevExpress.Utils
         protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);
-            Changed?.Invoke();
-        }
-
-        protected override void SetItem(int index, T item)
-        {
-            base.SetItem(index, item);
             Changed?.Invoke();
         }
 
