@@ -203,17 +203,16 @@ namespace caldenex
                     string foundTag;
                     try
                     {
-                        foundTag = tagName.Split(",".ToCharArray())[0];
+                        foundTag = form.Tag.ToString().Split(",".ToCharArray())[0];
                     }
                     catch
                     {
-                        foundTag = tagName;
+                        continue;
                     }
 
                     if (foundTag == tagName)
                     {
-                        form.Show();
-                        form.BringToFront();
+                        form.Close();
                         return;
                     }
                 }

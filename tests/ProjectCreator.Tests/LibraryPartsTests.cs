@@ -107,6 +107,15 @@ namespace ProjectCreator.Tests
                     Assert.True(caldenex.Forms.IsFormOpened("placedform", false));
                     Assert.False(caldenex.Forms.IsFormOpened("NoSuchForm", false));
                 }
+                using (var orders = new Form { Tag = "Orders,3" })
+                using (var customers = new Form { Tag = "Customers" })
+                {
+                    orders.Show();
+                    customers.Show();
+                    caldenex.Forms.CloseFormByTag("Orders");
+                    Assert.True(orders.IsDisposed);
+                    Assert.False(customers.IsDisposed);
+                }
                 using (var parent = new Form { IsMdiContainer = true })
                 {
                     parent.Show();
