@@ -201,6 +201,27 @@ namespace ProjectCreator.Tests
         }
 
         [Fact]
+        public void A_copy_that_fails_shows_its_error_as_a_row_and_keeps_the_create_tab()
+        {
+            Ui.Run(() =>
+            {
+                var file = Path.Combine(Ui.NewFolder("blocked"), "file");
+                File.WriteAllText(file, "");
+                using (var form = Ui.OpenMainForm())
+                {
+                    var view = ChooseTemplateFolder(form, Ui.MakeTemplate());
+                    Ui.Field<TextEdit>(Edit(view), "editDestinationFolder").Text = Path.Combine(file, "Shop");
+                    ReplaceWith(view, "Shop", "manual");
+                    Ui.Click(view, "Save Settings and Create Project");
+
+                    var results = Assert.IsType<TemplateCopierResultsView>(Ui.Documents(form).Last().Tag);
+                    Ui.PumpUntil(() => results.resultRows.Any(r => r.Message.StartsWith("Error: ")));
+                    Assert.Contains(Ui.Documents(form), d => d.Tag == view);
+                }
+            });
+        }
+
+        [Fact]
         public void A_recent_tile_opens_the_create_tab_from_its_definition_not_in_setup_mode()
         {
             Ui.Run(() =>

@@ -73,9 +73,10 @@ namespace Renlezo.ProjectCreator.WinForms.Views
               templateCopier.ProcessTemplate();
               success = true;
             }
-            catch
+            catch (Exception ex)
             {
-              // Do nothing
+              // The failure is shown as the last result row
+              progress.Report($"Error: {ex.Message}");
             }
             finally
             {
