@@ -60,11 +60,12 @@ namespace caldenex
                 string s = Ini.ReadString("DocumentFolders", "DocumentDir", "");
 
                 // On first use the folder comes from the folder of the DataMDB setting plus
-                // "\Documents". For example, C:\Data\jobs.mdb gives C:\Data\Documents. The folder
-                // is created and saved, so later reads return the stored path directly.
+                // "\Documents". For example, C:\Data\jobs.mdb gives C:\Data\Documents; with DataMDB
+                // unset it is the settings folder's Documents. The folder is created and saved, so
+                // later reads return the stored path directly.
                 if (s == "")
                 {
-                    string docFolder = Path.GetDirectoryName(GetSetting("Data", "DataMDB", ""));
+                    string docFolder = Path.GetDirectoryName(GetSetting("Data", "DataMDB", IniFilename));
                     docFolder = docFolder + @"\Documents";
                     ensureDirectoryExists(docFolder);
                     Ini.Write("DocumentFolders", "DocumentDir", docFolder);

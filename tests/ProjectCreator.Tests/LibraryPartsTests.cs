@@ -40,6 +40,7 @@ namespace ProjectCreator.Tests
         [Fact]
         public void Settings_are_written_and_read_back_in_each_type_with_defaults_for_what_is_missing()
         {
+            File.Delete(caldenex.File.IniFilename);
             caldenex.File.SetSetting("Tests", "Name", "first");
             caldenex.File.SetSetting("Tests", "Name", "second");
             caldenex.File.SetSetting("Tests", "Flag", true);
@@ -55,6 +56,9 @@ namespace ProjectCreator.Tests
             Assert.Equal(7, caldenex.File.GetSetting("Tests", "NotANumber", 7));
             Assert.Single(File.ReadAllLines(caldenex.File.IniFilename), l => l.StartsWith("Name="));
 
+            var firstDocuments = caldenex.File.DocumentDir;
+            Assert.Equal(Path.Combine(caldenex.File.SettingsDirectory, "Documents").Replace('\\', '/'), firstDocuments.Replace('\\', '/'));
+            Assert.True(Directory.Exists(firstDocuments));
             var documents = Ui.NewFolder("documents") + "-new";
             caldenex.File.DocumentDir = documents;
             Assert.True(Directory.Exists(documents));
