@@ -61,11 +61,12 @@ namespace caldenex
 
                 // On first use the folder comes from the folder of the DataMDB setting plus
                 // "\Documents". For example, C:\Data\jobs.mdb gives C:\Data\Documents; with DataMDB
-                // unset it is the settings folder's Documents. The folder is created and saved, so
-                // later reads return the stored path directly.
+                // unset or empty it is the settings folder's Documents. The folder is created and
+                // saved, so later reads return the stored path directly.
                 if (s == "")
                 {
-                    string docFolder = Path.GetDirectoryName(GetSetting("Data", "DataMDB", IniFilename));
+                    string dataMdb = GetSetting("Data", "DataMDB", "");
+                    string docFolder = Path.GetDirectoryName(dataMdb == "" ? IniFilename : dataMdb);
                     docFolder = docFolder + @"\Documents";
                     ensureDirectoryExists(docFolder);
                     Ini.Write("DocumentFolders", "DocumentDir", docFolder);
