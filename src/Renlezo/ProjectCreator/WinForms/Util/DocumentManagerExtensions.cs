@@ -75,7 +75,7 @@ namespace Renlezo.ProjectCreator.WinForms.Util
       BaseDocument document = tabbedView.AddDocument(control);
       document.Caption = appDoc.Caption;
       // AddOrShowDocument and CloseDocument find documents through this Tag.
-      document.Tag = (object)appDoc;
+      document.Tag = appDoc;
 
       var weakDoc = new WeakReference<IAppDocument>(appDoc);
       tabbedView.AddWeakEventHandlersForDocument(weakDoc);
