@@ -152,13 +152,8 @@ namespace Renlezo.ProjectCreator.WinForms.Views
         private void tileCreateNewTemplate_ItemClick(object sender, TileItemEventArgs e)
         {
             var settings = App?.LoadSettings();
-            var srcFolder = string.Empty;
-
-            // srcFolder is always empty at this point, so the last used folder is always tried.
-            if (string.IsNullOrWhiteSpace(srcFolder))
-            {
-                srcFolder = settings?.MostRecentTemplateFolder;
-            }
+            // The dialog starts in the last used template folder.
+            var srcFolder = settings?.MostRecentTemplateFolder;
 
             if (string.IsNullOrWhiteSpace(srcFolder))
             {
