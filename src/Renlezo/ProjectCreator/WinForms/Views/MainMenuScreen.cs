@@ -140,12 +140,12 @@ namespace Renlezo.ProjectCreator.WinForms.Views
 
         private void OpenCreateFromTemplate(TemplateReference srcTemplate)
         {
-            var folderPath = srcTemplate.Filename.ToAbsoluteFilePath();
-            var tmplDef = TemplateDefinitionIO.LoadFromFile(folderPath);
+            var templateFile = srcTemplate.Filename.ToAbsoluteFilePath();
+            var tmplDef = TemplateDefinitionIO.LoadFromFile(templateFile);
             var doc = new CreateFromTemplateView();
             doc.TemplateDefinition = tmplDef;
             // The template's source folder is the directory that contains the definition file.
-            doc.TemplateSourceFolder = folderPath.ParentDirectoryPath.ToString();
+            doc.TemplateSourceFolder = templateFile.ParentDirectoryPath.ToString();
             this.App.AddDocument(doc);
         }
 
