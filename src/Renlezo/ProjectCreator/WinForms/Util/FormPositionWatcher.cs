@@ -10,7 +10,7 @@ namespace Renlezo.ProjectCreator.WinForms.Util
     WindowPosition positionInfo = new WindowPosition();
     private Form form;
     private Timer timer;
-    private DateTime? lastClientSizeChangedTime;
+    private DateTime? lastPositionChangedTime;
     private TimeSpan DelayForSavingSettings = TimeSpan.FromSeconds(2);
     private IApp app;
     private string formName;
@@ -76,7 +76,7 @@ namespace Renlezo.ProjectCreator.WinForms.Util
       var now = DateTime.Now;
       // While no change is pending the timestamp is null and the lifted comparison is false, so
       // idle ticks save nothing.
-      if (lastClientSizeChangedTime + DelayForSavingSettings < now)
+      if (lastPositionChangedTime + DelayForSavingSettings < now)
       {
         SaveStateNow();
       }
@@ -85,7 +85,7 @@ namespace Renlezo.ProjectCreator.WinForms.Util
     private void SaveStateNow()
     {
       // Cleared first so each burst of changes is saved only once.
-      lastClientSizeChangedTime = null;
+      lastPositionChangedTime = null;
 
       app.ChangeSettings(settings =>
       {
@@ -147,7 +147,7 @@ namespace Renlezo.ProjectCreator.WinForms.Util
     private void CollectWindowPositionDataAndMarkForSaving()
     {
       CollectWindowPositionData();
-      lastClientSizeChangedTime = DateTime.Now;
+      lastPositionChangedTime = DateTime.Now;
     }
 
     private void CollectWindowPositionData()
