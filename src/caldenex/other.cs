@@ -20,9 +20,9 @@ namespace caldenex
         /// <summary>
         /// Encrypted for the current user only, and given as Base64.
         /// </summary>
-        public static string EncryptData(string oDtata)
+        public static string EncryptData(string oData)
         {
-            var encrypted = ProtectedData.Protect(Encoding.UTF8.GetBytes(oDtata), null, DataProtectionScope.CurrentUser);
+            var encrypted = ProtectedData.Protect(Encoding.UTF8.GetBytes(oData), null, DataProtectionScope.CurrentUser);
             return Convert.ToBase64String(encrypted);
         }
     }
